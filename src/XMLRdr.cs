@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Schema;
+using System.Text;
+using Microsoft.VisualC;
+
+class XMLRdr
+{
+  public static string  line;
+  public static List<string> lines;
+  public static void ValidationCallBack(object sender, ValidationEventArgs e)
+  {
+  line=line+e.Message;
+  line = line + "\n";
+  lines.Add(e.Message);
+  }
+  public static void Test(string xmlString,string xsdString)
+   {
+    XmlReaderSettings st=null;
+    string log=null;
+    XmlReader doc=null;
+    if( xsdString.IndexOf(":")==-1  ) xsdString=Application.StartupPath+"\\"+xsdString;
+
+ if(xsdString!="" && xmlString!="" && File.Exists(xsdString) && File.Exists(xmlString))
+  {
+  st=new XmlReaderSettings();
+  st.Schemas.Add("", xsdString);
+  st.ValidationType = ValidationType.Schema;
+  st.ValidationEventHandler +=new ValidationEventHandler(ValidationCallBack);
+  line = "";
+  lines=new List<string>();
+  doc = XmlReader.Create(xmlString, st);
+  while(doc.Read())
+    {
+     }
+  doc.Close();
+     log=xmlString+".log";
+     if(File.Exists(log)) File.Delete(log);
+     if(lines.Count>0) File.WriteAllLines(log,  lines.ToArray(), Encoding.GetEncoding(1251));
+   }
+  else
+  {
+      MessageBox.Show("Файл XML или схема не существуют или не заданы", "Ошибка");
+      return;
+  }
+  return;
+    }
+}
