@@ -22,7 +22,7 @@ class XMLRdr
     XmlReaderSettings st=null;
     string log=null;
     XmlReader doc=null;
-    if( xsdString.IndexOf(":")==-1  ) xsdString=Application.StartupPath+"\\"+xsdString;
+    if( xsdString.IndexOf(":")==-1  ) xsdString=Path.Combine(Application.StartupPath,xsdString);
 
  if(xsdString!="" && xmlString!="" && File.Exists(xsdString) && File.Exists(xmlString))
   {
