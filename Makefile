@@ -1,4 +1,4 @@
-M=mcs -sdk:4.8 -r:System.Windows.Forms.dll -r:Microsoft.VisualC.dll
+M=mcs -sdk:4.8 -r:System.Windows.Forms.dll
 
 bin/Example.exe: src/XMLRdr.cs example/Example.cs
 	mkdir -p bin

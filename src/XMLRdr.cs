@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using System.Text;
-using Microsoft.VisualC;
 
 class XMLRdr
 {
