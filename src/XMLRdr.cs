@@ -18,24 +18,24 @@ class XMLRdr
   }
   public static void Test(string xmlString,string xsdString)
    {
-    XmlReaderSettings st=null;
+    XmlReaderSettings settings=null;
     string log=null;
-    XmlReader doc=null;
+    XmlReader reader=null;
     if( xsdString.IndexOf(":")==-1  ) xsdString=Path.Combine(Application.StartupPath,xsdString);
 
  if(xsdString!="" && xmlString!="" && File.Exists(xsdString) && File.Exists(xmlString))
   {
-  st=new XmlReaderSettings();
-  st.Schemas.Add("", xsdString);
-  st.ValidationType = ValidationType.Schema;
-  st.ValidationEventHandler +=new ValidationEventHandler(ValidationCallBack);
+  settings=new XmlReaderSettings();
+  settings.Schemas.Add("", xsdString);
+  settings.ValidationType = ValidationType.Schema;
+  settings.ValidationEventHandler +=new ValidationEventHandler(ValidationCallBack);
   line = "";
   lines=new List<string>();
-  doc = XmlReader.Create(xmlString, st);
-  while(doc.Read())
+  reader = XmlReader.Create(xmlString, settings);
+  while(reader.Read())
     {
      }
-  doc.Close();
+  reader.Close();
      log=xmlString+".log";
      if(File.Exists(log)) File.Delete(log);
      if(lines.Count>0) File.WriteAllLines(log,  lines.ToArray(), Encoding.GetEncoding(1251));
