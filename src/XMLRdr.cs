@@ -43,8 +43,6 @@ class XMLRdr
   else
   {
       MessageBox.Show("Файл XML или схема не существуют или не заданы", "Ошибка");
-      return;
   }
-  return;
     }
 }
